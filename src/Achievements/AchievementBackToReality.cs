@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class AchievementBackToReality : GameAchievement
+{
+	private PlayerTransformationHandler m_player1 = null;
+	private PlayerTransformationHandler m_player2 = null;
+
+	public void Start()
+	{
+	}
+
+	public override void ResetAchievement()
+	{
+	}
+}

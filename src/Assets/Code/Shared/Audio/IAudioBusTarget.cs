@@ -1,0 +1,5 @@
+public interface IAudioBusTarget
+{
+	void SetVolume(float volume);
+	void SetBus(AudioBus bus);
+}

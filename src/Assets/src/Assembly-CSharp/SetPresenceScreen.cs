@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class SetPresenceScreen : MonoBehaviour
+{
+	public int m_presenceToSet = -1;
+
+	private void EnterToActive()
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ShowAchievmentsUI : MonoBehaviour
+{
+	private void Activated()
+	{
+	}
+}
