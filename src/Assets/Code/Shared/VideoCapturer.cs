@@ -83,6 +83,7 @@ public class VideoCapturer : MonoBehaviour
             m_recordingCamera.m_anim.Sample();
         }
         m_recordedUserName = orbiter.GetUserName();
+        m_pauseTime = m_preEnterPause;
         m_state = State.PreEnterPause;
     }
 
@@ -136,6 +137,14 @@ public class VideoCapturer : MonoBehaviour
                 {
                     RemovePrompt();
                 }
+                break;
+            case State.PreEnterPause:
+                m_pauseTime -= Time.deltaTime;
+                if (m_pauseTime <= 0) m_state = State.Entering;
+                break;
+            case State.OnScreenPause:
+                m_pauseTime -= Time.deltaTime;
+                if (m_pauseTime <= 0) m_state = State.OnScreenVideo;
                 break;
             case State.Entering:
                 string drainAnim = AudioManager.instance == null ? m_drainAnim : m_drainAnimStepped;

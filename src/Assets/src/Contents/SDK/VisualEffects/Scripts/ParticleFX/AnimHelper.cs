@@ -4,6 +4,11 @@ public class AnimHelper : MonoBehaviour
 {
 	public AnimationClip[] m_animations;
 
+	public Animation m_anim
+	{
+		get { return GetComponent<Animation>(); }
+	}
+
 	private AnimationClip m_currentAnimation = null;
 
 	public Transform m_symbolsRoot;

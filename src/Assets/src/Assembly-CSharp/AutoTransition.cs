@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class AutoTransition : MonoBehaviour
+{
+	public virtual void TransitionToNextScreen()
+	{
+	}
+}

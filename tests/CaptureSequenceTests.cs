@@ -1,0 +1,75 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+public class CaptureSequenceTests : IDisposable
+{
+    public void Dispose()
+    {
+        Scene.Quit();
+    }
+
+    // Frames from now until the photo state: the video has set the timer clips to run backward, and the
+    // photo state sets the symbols' to run forward again.
+    static int FramesUntilPhotoState(Scene scene)
+    {
+        int frames = 0;
+        while ((scene.m_videoCapturer.m_timerRings[0].m_anim["Ring5Sec"].speed != -1
+            || scene.m_videoCapturer.m_symbolAnims[0].m_anim["Timer5Sec"].speed != 1) && frames < 2000)
+        {
+            scene.Frame();
+            frames++;
+        }
+        return frames;
+    }
+
+    [Fact]
+    public void CaptureBeamsInRunsTheTimersAndEndsInThePhotoState()
+    {
+        Scene scene = new Scene(null, false, "Player", true);
+        Animation symbol = scene.m_videoCapturer.m_symbolAnims[1].m_anim;
+        scene.Do("capture");
+        for (int i = 0; i < 7; i++) scene.Frame();
+        Assert.False(symbol.IsPlaying("BeamingInStill"));
+
+        for (int i = 0; i < 3; i++) scene.Frame();
+        Assert.True(symbol.IsPlaying("BeamingInStill"));
+        Assert.Equal(-1, symbol["Timer10Sec"].speed);
+
+        for (int i = 0; i < 400 && !symbol.IsPlaying("Timer10Sec"); i++) scene.Frame();
+        Assert.True(symbol.IsPlaying("Timer10Sec"));
+        Assert.True(scene.m_videoCapturer.m_timerRings[1].m_anim.IsPlaying("Ring10Sec"));
+
+        Assert.InRange(scene.m_frame + FramesUntilPhotoState(scene), 764, 767);
+    }
+
+    [Fact]
+    public void PlayerWhoMayNotShareGoesStraightToThePhotoState()
+    {
+        Scene scene = new Scene(null, false, "Player", false);
+        scene.Do("capture");
+        Assert.InRange(FramesUntilPhotoState(scene), 9, 11);
+    }
+
+    [Fact]
+    public void PictureDuringTheVideoDelaysTheCountdownByTheMidPause()
+    {
+        Scene scene = new Scene(null, false, "Player", true);
+        scene.Do("capture");
+        for (int i = 0; i < 100; i++) scene.Frame();
+        scene.Do("picture");
+        Assert.InRange(scene.m_frame + FramesUntilPhotoState(scene), 764 + 30, 767 + 30);
+    }
+
+    [Fact]
+    public void CancelBeamsOutWithTheShutdownSound()
+    {
+        Scene scene = new Scene(null, false, "Player", true);
+        scene.Do("capture");
+        for (int i = 0; i < 30; i++) scene.Frame();
+        scene.Do("cancel");
+        scene.Frame();
+        Assert.True(scene.m_videoCapturer.GetComponent<Animation>().IsPlaying("BeamingOut"));
+        Assert.True(AudioManager.instance.m_devicesShutdown.IsPlaying());
+    }
+}
