@@ -9,6 +9,15 @@ public class CaptureSequenceTests : IDisposable
         Scene.Quit();
     }
 
+    // A scene whose capture was started that many frames ago.
+    static Scene Capturing(bool mayShare, int frames)
+    {
+        Scene scene = new Scene(null, false, "Player", mayShare);
+        scene.Do("capture");
+        for (int i = 0; i < frames; i++) scene.Frame();
+        return scene;
+    }
+
     // Frames from now until the photo state: the video has set the timer clips to run backward, and the
     // photo state sets the symbols' to run forward again.
     static int FramesUntilPhotoState(Scene scene)
@@ -26,10 +35,8 @@ public class CaptureSequenceTests : IDisposable
     [Fact]
     public void CaptureBeamsInRunsTheTimersAndEndsInThePhotoState()
     {
-        Scene scene = new Scene(null, false, "Player", true);
+        Scene scene = Capturing(true, 7);
         Animation symbol = scene.m_videoCapturer.m_symbolAnims[1].m_anim;
-        scene.Do("capture");
-        for (int i = 0; i < 7; i++) scene.Frame();
         Assert.False(symbol.IsPlaying("BeamingInStill"));
 
         for (int i = 0; i < 3; i++) scene.Frame();
@@ -46,17 +53,14 @@ public class CaptureSequenceTests : IDisposable
     [Fact]
     public void PlayerWhoMayNotShareGoesStraightToThePhotoState()
     {
-        Scene scene = new Scene(null, false, "Player", false);
-        scene.Do("capture");
+        Scene scene = Capturing(false, 0);
         Assert.InRange(FramesUntilPhotoState(scene), 9, 11);
     }
 
     [Fact]
     public void PictureDuringTheVideoDelaysTheCountdownByTheMidPause()
     {
-        Scene scene = new Scene(null, false, "Player", true);
-        scene.Do("capture");
-        for (int i = 0; i < 100; i++) scene.Frame();
+        Scene scene = Capturing(true, 100);
         scene.Do("picture");
         Assert.InRange(scene.m_frame + FramesUntilPhotoState(scene), 764 + 30, 767 + 30);
     }
@@ -64,9 +68,7 @@ public class CaptureSequenceTests : IDisposable
     [Fact]
     public void CancelBeamsOutWithTheShutdownSound()
     {
-        Scene scene = new Scene(null, false, "Player", true);
-        scene.Do("capture");
-        for (int i = 0; i < 30; i++) scene.Frame();
+        Scene scene = Capturing(true, 30);
         scene.Do("cancel");
         scene.Frame();
         Assert.True(scene.m_videoCapturer.GetComponent<Animation>().IsPlaying("BeamingOut"));

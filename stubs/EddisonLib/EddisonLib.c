@@ -6,9 +6,7 @@
 #include <errno.h>
 #include <stdio.h>
 #include <stdlib.h>
-#include <string.h>
 #include <sys/stat.h>
-#include <unistd.h>
 
 enum NyrlaReturnValue { Success, Failure, ConnectionFailed, AlreadyInitialised, Uninitialised,
     UploadInProgress, OutOfMemory, NoUpload };
