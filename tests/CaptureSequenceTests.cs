@@ -22,9 +22,14 @@ public class CaptureSequenceTests : IDisposable
     // photo state sets the symbols' to run forward again.
     static int FramesUntilPhotoState(Scene scene)
     {
+        return FramesUntil(scene, () => scene.m_videoCapturer.m_timerRings[0].m_anim["Ring5Sec"].speed == -1
+            && scene.m_videoCapturer.m_symbolAnims[0].m_anim["Timer5Sec"].speed == 1);
+    }
+
+    static int FramesUntil(Scene scene, Func<bool> condition)
+    {
         int frames = 0;
-        while ((scene.m_videoCapturer.m_timerRings[0].m_anim["Ring5Sec"].speed != -1
-            || scene.m_videoCapturer.m_symbolAnims[0].m_anim["Timer5Sec"].speed != 1) && frames < 2000)
+        while (!condition() && frames < 2000)
         {
             scene.Frame();
             frames++;
@@ -66,12 +71,34 @@ public class CaptureSequenceTests : IDisposable
     }
 
     [Fact]
-    public void CancelBeamsOutWithTheShutdownSound()
+    public void PhotoStateEndsByBeamingOutAndANewCaptureRunsItsVideo()
+    {
+        Scene scene = Capturing(true, 0);
+        Animation devices = scene.m_videoCapturer.GetComponent<Animation>();
+        FramesUntilPhotoState(scene);
+        // Two pictures in the photo state move on past the last photo pip.
+        scene.Do("picture");
+        scene.Do("picture");
+        Assert.InRange(FramesUntil(scene, () => devices.IsPlaying("BeamingOut")), 285, 291);
+
+        scene.Do("capture");
+        for (int i = 0; i < 30; i++) scene.Frame();
+        FramesUntilPhotoState(scene);
+        Assert.InRange(FramesUntil(scene, () => devices.IsPlaying("BeamingOut")), 285, 291);
+    }
+
+    [Fact]
+    public void CancelBeamsOutWithTheShutdownSoundOnceThenGoesOff()
     {
         Scene scene = Capturing(true, 30);
         scene.Do("cancel");
         scene.Frame();
-        Assert.True(scene.m_videoCapturer.GetComponent<Animation>().IsPlaying("BeamingOut"));
+        Animation devices = scene.m_videoCapturer.GetComponent<Animation>();
+        Assert.True(devices.IsPlaying("BeamingOut"));
         Assert.True(AudioManager.instance.m_devicesShutdown.IsPlaying());
+
+        Assert.InRange(FramesUntil(scene, () => devices.IsPlaying("Off")), 28, 32);
+        for (int i = 0; i < 60; i++) scene.Frame();
+        Assert.False(AudioManager.instance.m_devicesShutdown.IsPlaying());
     }
 }

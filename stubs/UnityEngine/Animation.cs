@@ -20,6 +20,11 @@ namespace UnityEngine
         public float speed = 1.0f;
         internal bool m_playing;
 
+        public float length
+        {
+            get { return clip.length; }
+        }
+
         public float normalizedTime
         {
             get { return time / clip.length; }

@@ -114,7 +114,7 @@ public class KinectShare : MonoBehaviour
     {
 		instance = this;
         m_status = NyrlaReturnValue.Success;
-        m_initCode = KinectShare.Dll.NyrlaInitialise(false, "Test_Category", 0);
+        m_initCode = KinectShare.Dll.NyrlaInitialise(true, "Test_Category", 0);
 	}
 
     void OnDestroy()

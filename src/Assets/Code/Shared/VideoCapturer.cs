@@ -84,6 +84,7 @@ public class VideoCapturer : MonoBehaviour
         }
         m_recordedUserName = orbiter.GetUserName();
         m_pauseTime = m_preEnterPause;
+        m_photoIndex = 0;
         m_state = State.PreEnterPause;
     }
 
@@ -95,6 +96,7 @@ public class VideoCapturer : MonoBehaviour
     public void CancelCapture()
     {
         SetVideoAnimation(true, true);
+        m_pauseTime = m_animation["BeamingOut"].length;
         m_state = State.Exiting;
     }
 
@@ -246,7 +248,20 @@ public class VideoCapturer : MonoBehaviour
                     }
                     m_photoNotComplete = true;
                     m_photoIndex = 0;
+                    m_photoCountdown = Mathf.Min(m_duration * 1.1f, 8);
                 }
+                break;
+            case State.OnScreenPhoto:
+                m_photoCountdown -= Time.deltaTime;
+                if (m_photoCountdown <= 0)
+                {
+                    m_pauseTime = m_postPhotoPause;
+                    m_state = State.PostPhotoPause;
+                }
+                break;
+            case State.PostPhotoPause:
+                m_pauseTime -= Time.deltaTime;
+                if (m_pauseTime <= 0) CancelCapture();
                 break;
             case State.Exiting:
                 this.m_animation.Play("BeamingOut");
@@ -270,6 +285,8 @@ public class VideoCapturer : MonoBehaviour
                 
                 AudioManager.SoundPlayDevicesShutdown();
 
+                m_pauseTime -= Time.deltaTime;
+                if (m_pauseTime <= 0) m_state = State.OffScreen;
                 break;
             default:
                 break;
