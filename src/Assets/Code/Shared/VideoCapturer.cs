@@ -212,19 +212,19 @@ public class VideoCapturer : MonoBehaviour
                 if (m_recordingCamera)
                     m_recordingCamera.m_anim.Sample();
 
-                string[] symbonTimerAnim = new string[]{"Timer5Sec","Timer10Sec","Timer15Sec"};
+                string[] symbolTimerAnim = new string[]{"Timer5Sec","Timer10Sec","Timer15Sec"};
                 string[] timerRingAnim = new string[]{"Ring5Sec","Ring10Sec","Ring15Sec"};
                 
                 for (int i = 0; i < m_symbolAnims.Length; ++i)
                 {
                     float timestamp = duration - (m_symbolAnims.Length - (i + 0)) * 5.0f;
-                    m_symbolAnims[i].m_anim[symbonTimerAnim[i]].speed = -1;
+                    m_symbolAnims[i].m_anim[symbolTimerAnim[i]].speed = -1;
                     m_timerRings[i].m_anim[timerRingAnim[i]].speed = -1;
                     if (timestamp > 0 && timestamp < 2.5)
                     {
                         if (m_stillAnim != m_offAnim)
                         {
-                            m_symbolAnims[i].m_anim.CrossFade(symbonTimerAnim[i]);
+                            m_symbolAnims[i].m_anim.CrossFade(symbolTimerAnim[i]);
                             m_timerRings[i].m_anim.CrossFade(timerRingAnim[i]);
                             m_stillAnim = m_offAnim;
                         }
@@ -233,7 +233,7 @@ public class VideoCapturer : MonoBehaviour
                     if (timestamp > 2.5) continue;
                     if (m_videoAnims[i] != m_videoAnim)
                     {
-                        m_symbolAnims[i].m_anim.CrossFade(symbonTimerAnim[i]);
+                        m_symbolAnims[i].m_anim.CrossFade(symbolTimerAnim[i]);
                         m_timerRings[i].m_anim.CrossFade(timerRingAnim[i]);
                     }
                     m_videoAnims[i] = m_videoAnim;
@@ -244,7 +244,7 @@ public class VideoCapturer : MonoBehaviour
                     for (int i = 0; i < 3; ++i)
                     {
                         m_videoAnims[i] = m_stillAnim;
-                        m_symbolAnims[i].m_anim[symbonTimerAnim[i]].speed = 1;
+                        m_symbolAnims[i].m_anim[symbolTimerAnim[i]].speed = 1;
                     }
                     m_photoNotComplete = true;
                     m_photoIndex = 0;

@@ -147,7 +147,7 @@ public class WmvLib : MonoBehaviour
         GC.Collect();
     }
 
-    void AppendLittleEndiantU32ToArray(byte[] array, ref int position, uint value)
+    void AppendLittleEndianU32ToArray(byte[] array, ref int position, uint value)
     {
         array[position] = (byte)((uint)(value >> 0) & 0xFF);
         ++position;

@@ -15,7 +15,7 @@ public class AnimHelper : MonoBehaviour
 
 	private float m_audioActiveTimer = 0f;
 
-	private static GameObject[] m_trigerredAudio;
+	private static GameObject[] m_triggeredAudio;
 
 	public bool m_rightHandSide = false;
 
