@@ -217,7 +217,7 @@ public class VideoCapturer : MonoBehaviour
                 
                 for (int i = 0; i < m_symbolAnims.Length; ++i)
                 {
-                    float timestamp = duration - (m_symbolAnims.Length - (i + 0)) * 5.0f;
+                    float timestamp = duration - (m_symbolAnims.Length - i) * 5.0f;
                     m_symbolAnims[i].m_anim[symbolTimerAnim[i]].speed = -1;
                     m_timerRings[i].m_anim[timerRingAnim[i]].speed = -1;
                     if (timestamp > 0 && timestamp < 2.5)

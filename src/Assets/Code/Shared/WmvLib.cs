@@ -135,7 +135,7 @@ public class WmvLib : MonoBehaviour
             Resources.UnloadUnusedAssets();
         }
 
-        Camera camera = (Camera)GameObject.FindObjectOfType<Camera>();
+        Camera camera = GameObject.FindObjectOfType<Camera>();
         camera.renderingPath = RenderingPath.VertexLit;
         
         if (m_yuvTextures[0] != null)
@@ -149,13 +149,13 @@ public class WmvLib : MonoBehaviour
 
     void AppendLittleEndianU32ToArray(byte[] array, ref int position, uint value)
     {
-        array[position] = (byte)((uint)(value >> 0) & 0xFF);
+        array[position] = (byte)((value >> 0) & 0xFF);
         ++position;
-        array[position] = (byte)((uint)(value >> 8) & 0xFF);
+        array[position] = (byte)((value >> 8) & 0xFF);
         ++position;
-        array[position] = (byte)((uint)(value >> 16) & 0xFF);
+        array[position] = (byte)((value >> 16) & 0xFF);
         ++position;
-        array[position] = (byte)((uint)(value >> 24) & 0xFF);
+        array[position] = (byte)((value >> 24) & 0xFF);
         ++position;
     }
 
@@ -168,7 +168,7 @@ public class WmvLib : MonoBehaviour
 
         RenderTexture.active = currentTexture;
 
-        m_videoTime = (uint)(((1.0f / 30f) * (float)(Time.realtimeSinceStartup)) * 1000.0f);
+        m_videoTime = (uint)(((1.0f / 30f) * Time.realtimeSinceStartup) * 1000.0f);
     }
 
     private void StartMicSearch()
